@@ -1,0 +1,130 @@
+using System.Web;
+using System.Web.Mvc;
+using gartavex.Models;
+
+using System.Data.Entity;
+
+namespace gartavex.Controllers
+{
+    public class HomeController : Controller
+    {
+        //
+        // GET: /Home/
+        IHomeClass obj;
+        public HomeController(IHomeClass obj1)
+        {
+            obj = obj1;
+        }
+        public ActionResult Index()
+        {
+            return View();
+        }
+        public ActionResult prac()
+        {
+            return View();
+        }
+        public ActionResult f2()
+        {
+return View("full-width");
+        }
+        public ActionResult f6()
+        {
+            return View("signup");
+        }
+        public ActionResult f7()
+        {
+            return View("showUsers");
+        }
+        public ActionResult signup(User u)
+        {
+            int i = 0;
+            i = obj.signup(u);
+            if (i != 0)
+            {
+                Session["id"] = i;
+                return View("Index");
+            }
+            else
+                return View("Error");
+        }
+        public ActionResult login(User u)
+        {
+            int i = 0;
+            i = obj.login(u);
+            if (i != 0)
+            {
+                Session["id"] = i;
+                if (i == 9)
+                {
+                    ViewBag.a = obj.UserIndex();
+                    return View("showUsers");
+                }
+                else
+                {
+                    return View("Index");
+                }
+
+            }
+            else
+            {
+                return View("Error");
+            }
+        }
+        public ActionResult logout()
+        {
+            Session["id"] = null;
+
+
+            return View("Index");
+        }
+        public JsonResult CheckUserName(User u)
+        {
+            bool val;
+            val = obj.CheckUserName(u);
+            if (val == true)
+                return Json(true, JsonRequestBehavior.AllowGet);
+
+            return Json(false, JsonRequestBehavior.AllowGet);
+
+        }
+        public ActionResult Edit(int Id = 0)
+        {
+
+            User u = obj.Edit(Id);
+
+            if (u == null)
+            {
+                return HttpNotFound();
+            }
+            return View(u);
+        }
+        [HttpPost]
+        public ActionResult Edit(User program)
+        {
+           
+            obj.Edit(program);
+                ViewBag.a = obj.UserIndex();
+                return View("showUsers");
+            }
+        public ActionResult Delete(int id = 0)
+        {
+
+            User program = obj.Delete(id);
+            if (program == null)
+            {
+                return HttpNotFound();
+            }
+            return View(program);
+        }
+
+        [HttpPost, ActionName("Delete")]
+
+        public ActionResult DeleteConfirmed(int id)
+        {
+      
+            obj.DeleteConfirmed(id);
+            ViewBag.a = obj.UserIndex();
+            return View("showUsers");
+        }
+    }
+}
