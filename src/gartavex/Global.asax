@@ -1,0 +1,1 @@
+<%@ Application Inherits="gartavex.MvcApplication" Language="C#" %>

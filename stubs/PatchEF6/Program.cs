@@ -1,0 +1,31 @@
+// Build-time tool, not part of the site: System.Data.SQLite.EF6 1.0.115.5 (the one EF6 provider served) is built
+// against System.Data.SQLite 1.0.115.5, whose SQLite.Interop is not served for every machine. This rewrites it to
+// run on System.Data.SQLite 2.0.4 with the system's libsqlite3. Usage: PatchEF6 <in.dll> <out.dll>
+using System;
+using System.Linq;
+using Mono.Cecil;
+using Mono.Cecil.Cil;
+
+static class Program
+{
+    static void Main(string[] args)
+    {
+        var module = ModuleDefinition.ReadModule(args[0]);
+        module.AssemblyReferences.First(r => r.Name == "System.Data.SQLite").Version = new Version(2, 0, 4, 0);
+        foreach (var method in module.GetTypes().SelectMany(t => t.Methods).Where(m => m.HasBody))
+        {
+            var il = method.Body.GetILProcessor();
+            foreach (var instruction in method.Body.Instructions.ToList())
+            {
+                if (instruction.Operand is MethodReference called && called.Name == "ParseConnectionString")
+                {
+                    called.Parameters.Add(new ParameterDefinition(module.TypeSystem.Boolean));
+                    il.InsertBefore(instruction, il.Create(OpCodes.Ldc_I4_0));
+                }
+                if (instruction.Operand as string == "WHERE last_rows_affected() > 0")
+                    instruction.Operand = "WHERE changes() > 0";
+            }
+        }
+        module.Write(args[1]);
+    }
+}
