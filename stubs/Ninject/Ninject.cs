@@ -16,14 +16,8 @@ namespace WebActivatorEx
     public class PreApplicationStartMethodAttribute : Attribute
     {
         readonly MethodInfo method;
-        public PreApplicationStartMethodAttribute(Type type, string methodName)
-        {
-            method = type.GetMethod(methodName);
-        }
-        public void Invoke()
-        {
-            method.Invoke(null, null);
-        }
+        public PreApplicationStartMethodAttribute(Type type, string methodName) => method = type.GetMethod(methodName);
+        public void Invoke() => method.Invoke(null, null);
     }
 
     public class ApplicationShutdownMethodAttribute : PreApplicationStartMethodAttribute
@@ -55,14 +49,8 @@ namespace Ninject
     public class Binding<T>
     {
         internal Func<IKernel, object> Make;
-        public void To<TImplementation>() where TImplementation : T
-        {
-            Make = kernel => kernel.Get(typeof(TImplementation));
-        }
-        public void ToMethod(Func<IKernel, T> method)
-        {
-            Make = kernel => method(kernel);
-        }
+        public void To<TImplementation>() where TImplementation : T => Make = kernel => kernel.Get(typeof(TImplementation));
+        public void ToMethod(Func<IKernel, T> method) => Make = kernel => method(kernel);
     }
 
     public class StandardKernel : IKernel
@@ -101,10 +89,7 @@ namespace Ninject.Web.Common
             DependencyResolver.SetResolver(kernel.Get, type => new object[0]);
         }
 
-        public void ShutDown()
-        {
-            kernel = null;
-        }
+        public void ShutDown() => kernel = null;
     }
 
     public class OnePerRequestHttpModule : IHttpModule

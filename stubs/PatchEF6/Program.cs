@@ -1,6 +1,5 @@
-// Build-time tool, not part of the site: System.Data.SQLite.EF6 1.0.115.5 (the one EF6 provider served) is built
-// against System.Data.SQLite 1.0.115.5, whose SQLite.Interop is not served for every machine. This rewrites it to
-// run on System.Data.SQLite 2.0.4 with the system's libsqlite3. Usage: PatchEF6 <in.dll> <out.dll>
+// Build-time tool: adapts System.Data.SQLite.EF6 1.0.115.5 to System.Data.SQLite 2.0.4, whose SQLite.Interop-free
+// build runs on the system's libsqlite3. Usage: PatchEF6 <in.dll> <out.dll>
 using System;
 using System.Linq;
 using Mono.Cecil;

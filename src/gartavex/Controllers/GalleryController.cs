@@ -24,13 +24,13 @@ namespace gartavex.Controllers
                 g = Guid.NewGuid();
                 var fileName = g + Path.GetFileName(file.FileName);
 
-                file.SaveAs(Server.MapPath("~\\Images\\Gallery\\" + fileName));
+                file.SaveAs(Server.MapPath("~/Images/Gallery/" + fileName));
 
 
               
             }
 
-            return View("Gallery");
+            return View("gallery");
         }
     }
 }
