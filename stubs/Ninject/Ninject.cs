@@ -64,7 +64,6 @@ namespace Ninject
             return binding;
         }
 
-        // A bound type as bound; a class through its widest constructor, each parameter from the bindings; else null.
         public object Get(Type type)
         {
             if (bindings.TryGetValue(type, out var make))

@@ -1,5 +1,5 @@
-// Build-time tool: adapts System.Data.SQLite.EF6 1.0.115.5 to System.Data.SQLite 2.0.4, whose SQLite.Interop-free
-// build runs on the system's libsqlite3. Usage: PatchEF6 <in.dll> <out.dll>
+// Build-time tool: adapts System.Data.SQLite.EF6 1.0.115.5 to System.Data.SQLite 2.0.4.
+// Usage: PatchEF6 <in.dll> <out.dll>
 using System;
 using System.Linq;
 using Mono.Cecil;

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Web;
 using System.Web.Mvc;
 
@@ -20,6 +21,7 @@ namespace gartavex.Controllers
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 HttpPostedFileBase file = Request.Files[i];
+                if (!Regex.IsMatch(file.FileName, @"(?i)\.(jpe?g|png|gif|webp)$")) continue;
                 Guid g;
                 g = Guid.NewGuid();
                 var fileName = g + Path.GetFileName(file.FileName);

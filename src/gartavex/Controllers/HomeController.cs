@@ -89,6 +89,7 @@ return View("full-width");
         }
         public ActionResult Edit(int Id = 0)
         {
+            if (!Equals(Session["id"], 9)) return View("Error");
 
             User u = obj.Edit(Id);
 
@@ -101,6 +102,7 @@ return View("full-width");
         [HttpPost]
         public ActionResult Edit(User program)
         {
+            if (!Equals(Session["id"], 9)) return View("Error");
            
             obj.Edit(program);
                 ViewBag.a = obj.UserIndex();
@@ -108,6 +110,7 @@ return View("full-width");
             }
         public ActionResult Delete(int id = 0)
         {
+            if (!Equals(Session["id"], 9)) return View("Error");
 
             User program = obj.Delete(id);
             if (program == null)
@@ -121,6 +124,7 @@ return View("full-width");
 
         public ActionResult DeleteConfirmed(int id)
         {
+            if (!Equals(Session["id"], 9)) return View("Error");
       
             obj.DeleteConfirmed(id);
             ViewBag.a = obj.UserIndex();

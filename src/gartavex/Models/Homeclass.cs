@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Helpers;
 using System.Collections.Generic;
 
 using System.Data;
@@ -18,13 +19,14 @@ namespace gartavex.Models
             { return 0; }
             else
             {
-                bool check2 = cx.Users.Any(e => e.Email.Equals(u.UserName));
+                bool check2 = cx.Users.Any(e => e.Email.Equals(u.Email));
                 if (check2 == true)
                 {
                     return 0;
                 }
                 else
                 {
+                    u.Password = Crypto.HashPassword(u.Password ?? "");
                     cx.Users.Add(u);
                     cx.SaveChanges();
                     return u.Id;
@@ -34,9 +36,10 @@ namespace gartavex.Models
         }
         public int login(User u)
         {
-            IQueryable<User> v = cx.Users.Select(x => x).Where(x => (x.UserName == u.UserName || x.Email == u.UserName) && x.Password == u.Password);
+            IQueryable<User> v = cx.Users.Select(x => x).Where(x => (x.UserName == u.UserName || x.Email == u.UserName));
             foreach (var ww in v)
             {
+                if (!Crypto.VerifyHashedPassword(ww.Password, u.Password ?? "")) continue;
                 return ww.Id;
             }
             return 0;
