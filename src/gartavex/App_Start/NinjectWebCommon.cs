@@ -52,7 +52,7 @@ namespace gartavex.App_Start
         /// <param name="kernel">The kernel.</param>
         private static void RegisterServices(IKernel kernel)
         {
-            kernel.Bind<IHomeClass>().To<Homeclass>();
+            kernel.Bind<IHomeClass>().To<HomeClass>();
         }        
     }
 }

@@ -9,7 +9,7 @@ using System.Data.Entity;
 
 namespace gartavex.Models
 {
-    public class Homeclass:IHomeClass
+    public class HomeClass:IHomeClass
     {
         public GuiderEntities3 cx = new GuiderEntities3();
         public int signup(User u)
