@@ -22,9 +22,7 @@ namespace gartavex.Controllers
             {
                 HttpPostedFileBase file = Request.Files[i];
                 if (!Regex.IsMatch(file.FileName, @"(?i)\.(jpe?g|png|gif|webp)$")) continue;
-                Guid g;
-                g = Guid.NewGuid();
-                var fileName = g + Path.GetFileName(file.FileName);
+                var fileName = Guid.NewGuid() + Path.GetFileName(file.FileName);
 
                 file.SaveAs(Server.MapPath("~/Images/Gallery/" + fileName));
 

@@ -37,8 +37,7 @@ return View("full-width");
         }
         public ActionResult signup(User u)
         {
-            int i = 0;
-            i = obj.signup(u);
+            int i = obj.signup(u);
             if (i != 0)
             {
                 Session["id"] = i;
@@ -49,8 +48,7 @@ return View("full-width");
         }
         public ActionResult login(User u)
         {
-            int i = 0;
-            i = obj.login(u);
+            int i = obj.login(u);
             if (i != 0)
             {
                 Session["id"] = i;
@@ -79,9 +77,7 @@ return View("full-width");
         }
         public JsonResult CheckUserName(User u)
         {
-            bool val;
-            val = obj.CheckUserName(u);
-            if (val == true)
+            if (obj.CheckUserName(u))
                 return Json(true, JsonRequestBehavior.AllowGet);
 
             return Json(false, JsonRequestBehavior.AllowGet);

@@ -14,13 +14,11 @@ namespace gartavex.Models
         public GuiderEntities3 cx = new GuiderEntities3();
         public int signup(User u)
         {
-            bool check1 = cx.Users.Any(us => us.UserName.Equals(u.UserName));
-            if (check1 == true)
+            if (cx.Users.Any(us => us.UserName.Equals(u.UserName)))
             { return 0; }
             else
             {
-                bool check2 = cx.Users.Any(e => e.Email.Equals(u.Email));
-                if (check2 == true)
+                if (cx.Users.Any(e => e.Email.Equals(u.Email)))
                 {
                     return 0;
                 }
@@ -36,7 +34,7 @@ namespace gartavex.Models
         }
         public int login(User u)
         {
-            IQueryable<User> v = cx.Users.Select(x => x).Where(x => (x.UserName == u.UserName || x.Email == u.UserName));
+            IQueryable<User> v = cx.Users.Where(x => (x.UserName == u.UserName || x.Email == u.UserName));
             foreach (var ww in v)
             {
                 if (!Crypto.VerifyHashedPassword(ww.Password, u.Password ?? "")) continue;
@@ -47,13 +45,11 @@ namespace gartavex.Models
         }
         public bool CheckUserName(User u)
         {
-            bool check1 = cx.Users.Any(us => us.UserName.Equals(u.UserName));
-            if (check1 == true)
+            if (cx.Users.Any(us => us.UserName.Equals(u.UserName)))
             { return true; }
             else
             {
-                bool check2 = cx.Users.Any(e => e.Email.Equals(u.Email));
-                if (check2 == true)
+                if (cx.Users.Any(e => e.Email.Equals(u.Email)))
                 {
                     return true;
                 }
@@ -78,12 +74,11 @@ namespace gartavex.Models
         }
         public List<Programme> getPrg(int id)
         {
-            return cx.Programmes.Select(x => x).Where(y => y.DId == id).ToList();
+            return cx.Programmes.Where(y => y.DId == id).ToList();
         }
         public User Edit(int Id = 0)
         {
-            User program = cx.Users.Find(Id);
-            return program;
+            return cx.Users.Find(Id);
         }
         public bool Edit(User program)
         {
@@ -97,8 +92,7 @@ namespace gartavex.Models
         }
         public User Delete(int id)
         {
-            User program = cx.Users.Find(id);
-            return program;
+            return cx.Users.Find(id);
 
         }
         public bool DeleteConfirmed(int id)
