@@ -96,11 +96,11 @@ return View("full-width");
             return View(u);
         }
         [HttpPost]
-        public ActionResult Edit(User program)
+        public ActionResult Edit(User user)
         {
             if (!Equals(Session["id"], 9)) return View("Error");
            
-            obj.Edit(program);
+            obj.Edit(user);
                 ViewBag.a = obj.UserIndex();
                 return View("showUsers");
             }
@@ -108,12 +108,12 @@ return View("full-width");
         {
             if (!Equals(Session["id"], 9)) return View("Error");
 
-            User program = obj.Delete(id);
-            if (program == null)
+            User user = obj.Delete(id);
+            if (user == null)
             {
                 return HttpNotFound();
             }
-            return View(program);
+            return View(user);
         }
 
         [HttpPost, ActionName("Delete")]

@@ -34,11 +34,11 @@ namespace gartavex.Models
         }
         public int login(User u)
         {
-            IQueryable<User> v = cx.Users.Where(x => (x.UserName == u.UserName || x.Email == u.UserName));
-            foreach (var ww in v)
+            IQueryable<User> users = cx.Users.Where(x => (x.UserName == u.UserName || x.Email == u.UserName));
+            foreach (var user in users)
             {
-                if (!Crypto.VerifyHashedPassword(ww.Password, u.Password ?? "")) continue;
-                return ww.Id;
+                if (!Crypto.VerifyHashedPassword(user.Password, u.Password ?? "")) continue;
+                return user.Id;
             }
             return 0;
 
@@ -80,11 +80,11 @@ namespace gartavex.Models
         {
             return cx.Users.Find(Id);
         }
-        public bool Edit(User program)
+        public bool Edit(User user)
         {
-            if (program != null)
+            if (user != null)
             {
-                cx.Entry(program).State = EntityState.Modified;
+                cx.Entry(user).State = EntityState.Modified;
                 cx.SaveChanges();
                 return true;
             }
@@ -97,10 +97,10 @@ namespace gartavex.Models
         }
         public bool DeleteConfirmed(int id)
         {
-            User program = cx.Users.Find(id);
-            if (program != null)
+            User user = cx.Users.Find(id);
+            if (user != null)
             {
-                cx.Users.Remove(program);
+                cx.Users.Remove(user);
                 cx.SaveChanges();
                 return true;
             }

@@ -16,7 +16,7 @@ namespace gartavex.Models
            List<Dept> dept();
        List<Programme> getPrg(int id);
        User Edit(int Id = 0);
-       bool Edit(User program);
+       bool Edit(User user);
        User Delete(int id);
        bool DeleteConfirmed(int id);
     }
