@@ -10,10 +10,10 @@ namespace gartavex.Controllers
     {
         //
         // GET: /Departments/
-        IHomeClass obj;
-        public DepartmentsController(IHomeClass obj1)
+        IHomeClass homeClass;
+        public DepartmentsController(IHomeClass homeClass)
         {
-            obj = obj1;
+            this.homeClass = homeClass;
         }
         public ActionResult Index()
         {
@@ -21,12 +21,12 @@ namespace gartavex.Controllers
         }
         public ActionResult depts()
         {
-            ViewBag.a = obj.dept();
+            ViewBag.a = homeClass.dept();
             return View("depts");
         }
         public ActionResult deptss(int Id=0)
         {
-            ViewBag.a = obj.getPrg(Id);
+            ViewBag.a = homeClass.getPrg(Id);
             return View();
         }
     }

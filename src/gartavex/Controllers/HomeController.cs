@@ -10,10 +10,10 @@ namespace gartavex.Controllers
     {
         //
         // GET: /Home/
-        IHomeClass obj;
-        public HomeController(IHomeClass obj1)
+        IHomeClass homeClass;
+        public HomeController(IHomeClass homeClass)
         {
-            obj = obj1;
+            this.homeClass = homeClass;
         }
         public ActionResult Index()
         {
@@ -37,7 +37,7 @@ return View("full-width");
         }
         public ActionResult signup(User u)
         {
-            int i = obj.signup(u);
+            int i = homeClass.signup(u);
             if (i != 0)
             {
                 Session["id"] = i;
@@ -48,13 +48,13 @@ return View("full-width");
         }
         public ActionResult login(User u)
         {
-            int i = obj.login(u);
+            int i = homeClass.login(u);
             if (i != 0)
             {
                 Session["id"] = i;
                 if (i == 9)
                 {
-                    ViewBag.a = obj.UserIndex();
+                    ViewBag.a = homeClass.UserIndex();
                     return View("showUsers");
                 }
                 else
@@ -77,7 +77,7 @@ return View("full-width");
         }
         public JsonResult CheckUserName(User u)
         {
-            if (obj.CheckUserName(u))
+            if (homeClass.CheckUserName(u))
                 return Json(true, JsonRequestBehavior.AllowGet);
 
             return Json(false, JsonRequestBehavior.AllowGet);
@@ -87,7 +87,7 @@ return View("full-width");
         {
             if (!Equals(Session["id"], 9)) return View("Error");
 
-            User u = obj.Edit(Id);
+            User u = homeClass.Edit(Id);
 
             if (u == null)
             {
@@ -100,15 +100,15 @@ return View("full-width");
         {
             if (!Equals(Session["id"], 9)) return View("Error");
            
-            obj.Edit(user);
-                ViewBag.a = obj.UserIndex();
+            homeClass.Edit(user);
+                ViewBag.a = homeClass.UserIndex();
                 return View("showUsers");
             }
         public ActionResult Delete(int id = 0)
         {
             if (!Equals(Session["id"], 9)) return View("Error");
 
-            User user = obj.Delete(id);
+            User user = homeClass.Delete(id);
             if (user == null)
             {
                 return HttpNotFound();
@@ -122,8 +122,8 @@ return View("full-width");
         {
             if (!Equals(Session["id"], 9)) return View("Error");
       
-            obj.DeleteConfirmed(id);
-            ViewBag.a = obj.UserIndex();
+            homeClass.DeleteConfirmed(id);
+            ViewBag.a = homeClass.UserIndex();
             return View("showUsers");
         }
     }

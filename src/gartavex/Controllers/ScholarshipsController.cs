@@ -12,10 +12,10 @@ namespace gartavex.Controllers
     {
         //
         // GET: /Scholarships/
-        IHomeClass obj;
-        public ScholarshipsController(IHomeClass obj1)
+        IHomeClass homeClass;
+        public ScholarshipsController(IHomeClass homeClass)
         {
-            obj = obj1;
+            this.homeClass = homeClass;
         }
         public ActionResult Index()
         {
@@ -23,7 +23,7 @@ namespace gartavex.Controllers
         }
         public ActionResult f4()
         {
-            ViewBag.a = obj.schlr();
+            ViewBag.a = homeClass.schlr();
             return View("sch");
         }
 

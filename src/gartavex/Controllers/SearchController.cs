@@ -9,19 +9,19 @@ namespace gartavex.Controllers
     public class SearchController : Controller
     {
         // GET: Search
-        IHomeClass obj;
-        public SearchController(IHomeClass obj1)
+        IHomeClass homeClass;
+        public SearchController(IHomeClass homeClass)
         {
-            obj = obj1;
+            this.homeClass = homeClass;
         }
         public ActionResult srch()
         {
-            ViewBag.d = obj.dept();
+            ViewBag.d = homeClass.dept();
             return View();
         }
         public JsonResult Get(int id)
         {
-            return Json(obj.getPrg(id), JsonRequestBehavior.AllowGet);
+            return Json(homeClass.getPrg(id), JsonRequestBehavior.AllowGet);
         }
     }
 }
