@@ -21,12 +21,12 @@ namespace gartavex.Controllers
         }
         public ActionResult depts()
         {
-            ViewBag.a = homeClass.dept();
+            ViewBag.Depts = homeClass.dept();
             return View("depts");
         }
         public ActionResult deptss(int Id=0)
         {
-            ViewBag.a = homeClass.getPrg(Id);
+            ViewBag.Programmes = homeClass.getPrg(Id);
             return View();
         }
     }

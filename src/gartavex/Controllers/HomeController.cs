@@ -54,7 +54,7 @@ return View("full-width");
                 Session["id"] = i;
                 if (i == 9)
                 {
-                    ViewBag.a = homeClass.UserIndex();
+                    ViewBag.Users = homeClass.UserIndex();
                     return View("showUsers");
                 }
                 else
@@ -101,7 +101,7 @@ return View("full-width");
             if (!Equals(Session["id"], 9)) return View("Error");
            
             homeClass.Edit(user);
-                ViewBag.a = homeClass.UserIndex();
+                ViewBag.Users = homeClass.UserIndex();
                 return View("showUsers");
             }
         public ActionResult Delete(int id = 0)
@@ -123,7 +123,7 @@ return View("full-width");
             if (!Equals(Session["id"], 9)) return View("Error");
       
             homeClass.DeleteConfirmed(id);
-            ViewBag.a = homeClass.UserIndex();
+            ViewBag.Users = homeClass.UserIndex();
             return View("showUsers");
         }
     }

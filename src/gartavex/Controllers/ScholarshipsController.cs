@@ -23,7 +23,7 @@ namespace gartavex.Controllers
         }
         public ActionResult f4()
         {
-            ViewBag.a = homeClass.schlr();
+            ViewBag.Schlrs = homeClass.schlr();
             return View("sch");
         }
 

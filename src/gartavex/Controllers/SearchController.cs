@@ -16,7 +16,7 @@ namespace gartavex.Controllers
         }
         public ActionResult srch()
         {
-            ViewBag.d = homeClass.dept();
+            ViewBag.Depts = homeClass.dept();
             return View();
         }
         public JsonResult Get(int id)
