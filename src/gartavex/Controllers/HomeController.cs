@@ -37,10 +37,10 @@ return View("full-width");
         }
         public ActionResult signup(User u)
         {
-            int i = homeClass.signup(u);
-            if (i != 0)
+            int id = homeClass.signup(u);
+            if (id != 0)
             {
-                Session["id"] = i;
+                Session["id"] = id;
                 return View("Index");
             }
             else
@@ -48,11 +48,11 @@ return View("full-width");
         }
         public ActionResult login(User u)
         {
-            int i = homeClass.login(u);
-            if (i != 0)
+            int id = homeClass.login(u);
+            if (id != 0)
             {
-                Session["id"] = i;
-                if (i == 9)
+                Session["id"] = id;
+                if (id == 9)
                 {
                     ViewBag.Users = homeClass.UserIndex();
                     return View("showUsers");
